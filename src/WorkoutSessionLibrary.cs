@@ -106,10 +106,10 @@ public class WorkoutSessionLibrary {
 			exe.Add("pauseduration", (int)session.exercises[i].pauseDuration);
 
 			for(int s=0;s<session.exercises[i].steps.Count;s++){
-				if(session.exercises[i].steps[s] is InhaleActivity){ exe.Add("inhale", session.exercises[i].steps[s].ratio); }
-				if(session.exercises[i].steps[s] is InhaleRetainActivity){ exe.Add("inhaleretain", session.exercises[i].steps[s].ratio); }
-				if(session.exercises[i].steps[s] is ExhaleActivity){ exe.Add("exhale", session.exercises[i].steps[s].ratio); }
-				if(session.exercises[i].steps[s] is ExhaleRetainActivity){ exe.Add("exhaleretain", session.exercises[i].steps[s].ratio); }
+				if(session.exercises[i].steps[s] is InhaleActivity){ exe["inhale"] = session.exercises[i].steps[s].ratio; }
+				if(session.exercises[i].steps[s] is InhaleRetainActivity){ exe["inhaleretain"] = session.exercises[i].steps[s].ratio; }
+				if(session.exercises[i].steps[s] is ExhaleActivity){ exe["exhale"] = session.exercises[i].steps[s].ratio; }
+				if(session.exercises[i].steps[s] is ExhaleRetainActivity){ exe["exhaleretain"] = session.exercises[i].steps[s].ratio; }
 			}
 
 			exes.Add(exe);
@@ -174,10 +174,10 @@ public class WorkoutSessionLibrary {
 				exe.Add("pauseduration", (int)customSessions_[i].exercises[j].pauseDuration);
 
 				for(int s=0;s<customSessions_[i].exercises[j].steps.Count;s++){
-					if(customSessions_[i].exercises[j].steps[s] is InhaleActivity){ exe.Add("inhale", customSessions_[i].exercises[j].steps[s].ratio); }
-					if(customSessions_[i].exercises[j].steps[s] is InhaleRetainActivity){ exe.Add("inhaleretain", customSessions_[i].exercises[j].steps[s].ratio); }
-					if(customSessions_[i].exercises[j].steps[s] is ExhaleActivity){ exe.Add("exhale", customSessions_[i].exercises[j].steps[s].ratio); }
-					if(customSessions_[i].exercises[j].steps[s] is ExhaleRetainActivity){ exe.Add("exhaleretain", customSessions_[i].exercises[j].steps[s].ratio); }
+					if(customSessions_[i].exercises[j].steps[s] is InhaleActivity){ exe["inhale"] = customSessions_[i].exercises[j].steps[s].ratio; }
+					if(customSessions_[i].exercises[j].steps[s] is InhaleRetainActivity){ exe["inhaleretain"] = customSessions_[i].exercises[j].steps[s].ratio; }
+					if(customSessions_[i].exercises[j].steps[s] is ExhaleActivity){ exe["exhale"] = customSessions_[i].exercises[j].steps[s].ratio; }
+					if(customSessions_[i].exercises[j].steps[s] is ExhaleRetainActivity){ exe["exhaleretain"] = customSessions_[i].exercises[j].steps[s].ratio; }
 				}
 
 				exes.Add(exe);

@@ -1,0 +1,5 @@
+public class DelayTransitionStep : NotifyingWorkoutStep {
+	//constructors
+	public DelayTransitionStep(float d) : base("delay", d, 1){
+	}
+}

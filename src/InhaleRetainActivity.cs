@@ -1,0 +1,5 @@
+public class InhaleRetainActivity : NotifyingWorkoutStep {
+	//constructors
+	public InhaleRetainActivity(string n, float d, int r) : base(n, d, r){
+	}
+}
