@@ -83,11 +83,12 @@ public class WorkoutSessionLibrary {
     }
 
     public void updateDifficultyForYogaSession(WorkoutSession session, int difficulty){
+        session.exercises.Clear();
+        session.exercises.AddRange(sessionWithDifficultyAndExerciseMode(difficulty, UserOptionsManager.sharedManager.exerciseModes).exercises);
     }
 
     public WorkoutSession stockYogaSession(){
     	if(initialized_ == false){
-    		this.stockYogaEasySession_ = new WorkoutSession();
     		this.init();
     	}
     	return this.stockYogaEasySession_;
@@ -125,7 +126,7 @@ public class WorkoutSessionLibrary {
 		sess.name = info["name"].ToString();
 		if(info.ContainsKey("scratch_name")){ sess.scratchName = info["scratch_name"].ToString(); }
 		if(info.ContainsKey("stock")){
-            sess.isStock = true;
+            sess.isStock = (bool)info["stock"];
             if(info.ContainsKey("stock-id")){
                 sess.stockId = (int)info["stock-id"];
             }
@@ -156,6 +157,8 @@ public class WorkoutSessionLibrary {
 
 	private void init(){
 		this.initCustomSessions();
+		this.initStockSessions();
+		this.stockYogaEasySession_ = this.createStockYogaEasySession();
 		this.initialized_ = true;
 	}
 
@@ -490,7 +493,10 @@ public class WorkoutSessionLibrary {
 	}
 
 	public WorkoutSession stockSessionByName(string name){
-		return null;
+		List<WorkoutSession> all = new List<WorkoutSession>(this.stockBeginnerSessions());
+		all.AddRange(stockIntermediateSessions_);
+		all.AddRange(stockAdvancedSessions_);
+		return all.Find(sess => sess.name == name);
 	}
 
 	public void clearForLogout(){

@@ -26,6 +26,15 @@ public class SessionLibraryTests {
 		Assert.Equal(11, last.exercises.Count);
 		Assert.Equal(7 + 2, last.exercises[0].postExerciseDuration);
 
+		//called after another call initialised the library
+		WorkoutSession easy = library.stockYogaSession();
+		Assert.Equal("Stock Yoga Easy", easy.name);
+		Assert.Equal(new[]{ "beg_vaj", "beg_urd", "beg_supta", "beg_pad", "veer" }, easy.exercises.ConvertAll(e => e.name));
+
+		library.updateDifficultyForYogaSession(easy, 1);
+		Assert.Equal("Stock Yoga Easy", easy.name);
+		Assert.Equal("vaj", easy.exercises[0].name);
+		Assert.Equal(9, easy.exercises.Count);
 	}
 
 	[Fact]
@@ -42,10 +51,27 @@ public class SessionLibraryTests {
 	}
 
 	[Fact]
+	public void stockBreathingCoursesAndLookupByName(){
+		Assert.Equal(new[]{ "1 : 2", "1 : 1 : 2" }, library.stockBeginnerSessions().ConvertAll(s => s.name));
+		Assert.Equal(new[]{ "1 : 2 : 2", "1 : 3 : 2", "1 : 4 : 2" }, library.stockIntermediateSessions().ConvertAll(s => s.name));
+		Assert.Equal(new[]{ "1 : 3 : 2 : 1", "1 : 4 : 2 : 1" }, library.stockAdvancedSessions().ConvertAll(s => s.name));
+
+		WorkoutSession course = library.stockSessionByName("1 : 4 : 2 : 1");
+		Assert.Same(library.stockAdvancedSessions()[1], course);
+		Assert.True(course.isStock);
+		Assert.Equal(21, course.stockId);
+		List<WorkoutStep> steps = course.exercises[0].steps;
+		Assert.Equal(new[]{ 1, 4, 2, 1 }, steps.ConvertAll(s => s.ratio));
+		Assert.IsType<ExhaleRetainActivity>(steps[3]);
+		Assert.Null(library.stockSessionByName("1 : 9"));
+	}
+
+	[Fact]
 	public void usersOwnSessionsAreKeptInPlayerPrefs(){
 		Assert.Equal("Stock Yoga Medium", Assert.Single(library.customSessions()).name);
 
 		WorkoutSession evening = library.createNewSession("Evening");
+		Assert.False(evening.isStock);
 		library.addExerciseToSession(evening);
 		Assert.Equal(2, evening.exercises.Count);
 		Assert.Equal(2, library.deleteCustomSessionAtIndex(2).Count);
