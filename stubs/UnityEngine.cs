@@ -38,7 +38,7 @@ namespace UnityEngine {
 
 		//calls the method of that name on each component, private ones too, with the value when it takes one
 		public void SendMessage(string methodName, object value){
-			foreach(MonoBehaviour component in components_.ToArray()){
+			foreach(MonoBehaviour component in components_){
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if(method != null){
 					method.Invoke(component, method.GetParameters().Length == 0 ? null : new object[]{ value });
