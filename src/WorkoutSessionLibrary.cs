@@ -139,16 +139,16 @@ public class WorkoutSessionLibrary {
 		exe.pauseDuration = 0;
 		//exercise steps
 		if(info.ContainsKey("inhale")){
-			exe.steps.Add(new InhaleActivity("inhale", 1*((int)info["inhale"]), (int)info["inhale"]));
+			exe.steps.Add(new InhaleActivity("inhale", (int)info["inhale"], (int)info["inhale"]));
 		}
         if(info.ContainsKey("inhaleretain")){
-            exe.steps.Add(new InhaleRetainActivity("inhale retain", 1*((int)info["inhaleretain"]), (int)info["inhaleretain"]));
+            exe.steps.Add(new InhaleRetainActivity("inhale retain", (int)info["inhaleretain"], (int)info["inhaleretain"]));
         }
         if(info.ContainsKey("exhale")){
-            exe.steps.Add(new ExhaleActivity("exhale", 1*((int)info["exhale"]), (int)info["exhale"]));
+            exe.steps.Add(new ExhaleActivity("exhale", (int)info["exhale"], (int)info["exhale"]));
         }
         if(info.ContainsKey("exhaleretain")){
-            exe.steps.Add(new ExhaleRetainActivity("exhale retain", 1*((int)info["exhaleretain"]), (int)info["exhaleretain"]));
+            exe.steps.Add(new ExhaleRetainActivity("exhale retain", (int)info["exhaleretain"], (int)info["exhaleretain"]));
         }
         sess.exercises.Add(exe);
 
@@ -415,7 +415,7 @@ public class WorkoutSessionLibrary {
 	}
 
     private WorkoutSession createStockYogaEasySession(){
-        float delay_time = (float)UserOptionsManager.sharedManager.delay;
+        float delay_time = UserOptionsManager.sharedManager.delay;
         WorkoutSession sess = new WorkoutSession();
 		sess.name = "Stock Yoga Easy";
 		sess.scratchName = sess.name;
@@ -429,7 +429,7 @@ public class WorkoutSessionLibrary {
 
  	private WorkoutSession createStockYogaMediumSession(){
  		WorkoutSession sess = new WorkoutSession();
-        float delay_time = (float)UserOptionsManager.sharedManager.delay;
+        float delay_time = UserOptionsManager.sharedManager.delay;
 		sess.name = "Stock Yoga Medium";
 		sess.scratchName = sess.name;
 		sess.exercises.Add(createYogaExercise("vaj", 8, 0, 8, 0, new float[]{2f,.6f}, 1, 7, (7+delay_time), 2, 0, 3, 0, new string[]{"e:0", "e:7"}));
@@ -447,7 +447,7 @@ public class WorkoutSessionLibrary {
 
  	private WorkoutSession createStockYogaHardSession(){
  		WorkoutSession sess = new WorkoutSession();
-        float delay_time = (float)UserOptionsManager.sharedManager.delay;
+        float delay_time = UserOptionsManager.sharedManager.delay;
  		sess.name = "Stock Yoga Hard";
  		sess.scratchName = sess.name;
  		sess.exercises.Add(createYogaExercise("adv_vaj", 9, 0, 9, 0, new float[]{2f,.6f}, 1, 7, (7+delay_time), 2, 0, 3, 0, new string[]{"e:0", "e:8"}));
