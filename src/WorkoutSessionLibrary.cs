@@ -40,8 +40,7 @@ public class WorkoutSessionLibrary {
         if(initialized_ == false){
             init();
         }
-        WorkoutSession ret = sessionWithDifficultyAndExerciseMode(UserOptionsManager.sharedManager.breathingDifficulty, UserOptionsManager.sharedManager.exerciseModes);
-        return ret;
+        return sessionWithDifficultyAndExerciseMode(UserOptionsManager.sharedManager.breathingDifficulty, UserOptionsManager.sharedManager.exerciseModes);
     }
 
     public WorkoutSession createNewSession(string name){
@@ -117,8 +116,7 @@ public class WorkoutSessionLibrary {
 		}
 		root.Add("exercises", exes);
 
-		string ret = JsonWriter.Serialize(root);
-		return ret;
+		return JsonWriter.Serialize(root);
 	}
 
 	public WorkoutSession sessionWithHash(Hashtable info){
@@ -189,8 +187,7 @@ public class WorkoutSessionLibrary {
 
 			custom_sessions.Add(sess);
 		}
-		string json_str = JsonWriter.Serialize(custom_sessions);
-		UserOptionsManager.sharedManager.customSessions = json_str;
+		UserOptionsManager.sharedManager.customSessions = JsonWriter.Serialize(custom_sessions);
 	}
 
 	private bool helper_getAttribute(JsonReader inp, string key){
