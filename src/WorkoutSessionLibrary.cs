@@ -190,10 +190,10 @@ public class WorkoutSessionLibrary {
 		UserOptionsManager.sharedManager.customSessions = JsonWriter.Serialize(custom_sessions);
 	}
 
-	private bool helper_getAttribute(JsonReader inp, string key){
-		Dictionary<string, object> reader = inp.Deserialize<Dictionary<string, object>>();
+	private bool hasAttribute(JsonReader inp, string key){
+		Dictionary<string, object> attributes = inp.Deserialize<Dictionary<string, object>>();
 
-		return reader.ContainsKey(key);
+		return attributes.ContainsKey(key);
 	}
 
 	public void addExerciseToSession(WorkoutSession sess){
@@ -202,9 +202,9 @@ public class WorkoutSessionLibrary {
 			"inhale", 	2,
 			"exhale", 	2
 		);
-		WorkoutSession exe = sessionWithHash(hash);
+		WorkoutSession holder = sessionWithHash(hash);
 
-		sess.exercises.Add(exe.exercises[0]);
+		sess.exercises.Add(holder.exercises[0]);
 	}
 
 	public void initCustomSessions(){
@@ -216,16 +216,16 @@ public class WorkoutSessionLibrary {
         }
         else{
 		JsonReader reader = new JsonReader(custom_sessions_string);
-		Array outp = reader.Deserialize<Array>();
-		if(outp.Length == 0){
+		Array stored_sessions = reader.Deserialize<Array>();
+		if(stored_sessions.Length == 0){
 			customSessions_.Add(this.createStockYogaMediumSession());
 		}
-		for(int i=0;i<outp.Length;i++){
+		for(int i=0;i<stored_sessions.Length;i++){
 			WorkoutSession sess = new WorkoutSession();
-			Dictionary<string, object> outpdict = (Dictionary<string, object>)outp.GetValue(i);
-			sess.name = outpdict["name"].ToString();
-			sess.scratchName = outpdict["scratch_name"].ToString();
-			Array exes = (Array)outpdict["exercises"];
+			Dictionary<string, object> sessdict = (Dictionary<string, object>)stored_sessions.GetValue(i);
+			sess.name = sessdict["name"].ToString();
+			sess.scratchName = sessdict["scratch_name"].ToString();
+			Array exes = (Array)sessdict["exercises"];
 			for(int e=0;e<exes.Length;e++){
 				WorkoutExercise exe = new WorkoutExercise();
 				exe.name = "Pattern "+(e+1);
